@@ -7,7 +7,6 @@ using Resco.Controls.AdvancedList;
 using System.Data.SqlServerCe;
 
 using GourmetDictionary.MultiLang;
-using GourmetDictionary.Util;
 
 namespace GourmetDictionary
 {

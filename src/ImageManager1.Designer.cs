@@ -25,6 +25,11 @@ namespace GourmetDictionary{
             return ImageManager.GetImage(name);
         }
 
+        internal static System.Drawing.Bitmap GetImage(int index)
+        {
+            return ImageManager.GetImage(index);
+        }
+
  	}
 }
 

@@ -22,8 +22,9 @@ namespace GourmetDictionary
 
         private static void setApplicationPath()
         {
-            // CodeBase is the executing assembly, so this is the program's folder.
-            _applicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            // CodeBase is the executing assembly as a URI, so its local path gives the program's
+            // folder, which ends in the separator that callers append file names to.
+            _applicationPath = Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar;
         }
     }
 }

@@ -174,8 +174,8 @@ namespace GourmetDictionary {
         }
 
         private void dictionaryDetail1_showNewData(int i) {
-            // A step of zero or less moves backwards. The guard stops a step of -1 from going
-            // below row 0.
+            // A step of zero or less moves backwards. The guards stop a step of -1 from going
+            // below row 0, and a step of 1 from going past the last row.
             if (i<=0) {
                 if (dictionaryList1.ActiveRowIndex > 0) {
                     dictionaryList1.ActiveRowIndex = dictionaryList1.ActiveRowIndex + i;
@@ -183,7 +183,7 @@ namespace GourmetDictionary {
                 }
             }
             else if (i>=0){
-                if (dictionaryList1.ActiveRowIndex < dictionaryList1.DataRows.Count) {
+                if (dictionaryList1.ActiveRowIndex < dictionaryList1.DataRows.Count - 1) {
                     dictionaryList1.ActiveRowIndex = dictionaryList1.ActiveRowIndex + i;
                     showDetails();
                 }
@@ -214,9 +214,9 @@ namespace GourmetDictionary {
         private void txtFilter_TextChanged(object sender, EventArgs e) {
             // Emptying the box does not reset the list. Only the clear button does.
             if (txtFilter.Text.Length > 0) {
-                // Single quotes are doubled so the text stays inside the LIKE literal, e.g. chef's
-                // becomes '%chef''s%'.
-                dictionaryList1.setData("LIKE '%" + txtFilter.Text.Replace("'", "''") + "%'");
+                // setData takes a LIKE pattern and passes it as a parameter, so the text is wrapped
+                // in % signs to find the words that hold it, e.g. chef's becomes %chef's%.
+                dictionaryList1.setData("%" + txtFilter.Text + "%");
             }
         }
 

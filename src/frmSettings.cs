@@ -96,11 +96,11 @@ namespace GourmetDictionary
                             }
 
             // Property names must match the Settings members exactly.
-            iBtnShowGerman.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateGerman"));
-            iBtnShowEnglish.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateEnglish"));
-            iBtnShowFrench.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateFrench"));
-            iBtnShowSpain.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateSpain"));
-            iBtnShowItaly.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateItaly"));     
+            iBtnShowGerman.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateToGerman"));
+            iBtnShowEnglish.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateToEnglish"));
+            iBtnShowFrench.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateToFrench"));
+            iBtnShowSpain.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateToSpanish"));
+            iBtnShowItaly.DataBindings.Add(new Binding("Checked", frmMain.Settings, "TranslateToItalian"));     
         }
 
         /// <summary>
