@@ -101,6 +101,8 @@ namespace Resco.Controls.ScrollBar
         public LetterBar()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            // A tap on a letter leaves the focus, and so the soft keyboard, where they are.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         public Color BorderColor { get; set; }
