@@ -32,7 +32,7 @@ namespace GourmetDictionary.Tests
             {
                 DictionaryDetail detail = Open(main, 5);
                 Assert.Same(Ui.Find<TabControl>(main, "tabControl1").TabPages[1], Ui.Find<TabControl>(main, "tabControl1").SelectedTab);
-                Assert.Equal(new[] { "Käse\nLebensmittel aus geronnener Milch", "Cheese", "Fromage", "Queso", "Formaggio" },
+                Assert.Equal(new[] { "Käse\nLebensmittel aus Milch", "Cheese", "Fromage", "Queso", "Formaggio" },
                     detail.Items.OfType<ItemTextBox>().Select(i => i.Text));
                 Assert.All(detail.Items.Where((item, i) => i % 2 == 0), item => Assert.IsType<ItemImage>(item));
                 Assert.Equal(new[] { frmMain.ListColor, frmMain.ListColor, frmMain.ListColor2, frmMain.ListColor2, frmMain.ListColor },

@@ -38,7 +38,7 @@ namespace GourmetDictionary.Tests
                 Assert.Equal("ABCFLMPRSVZ", ((LetterBar)Ui.List(main).ScrollBar.Extension).CustomLetters);
 
                 Ui.Find<TabControl>(main, "tabControl1").SelectedIndex = 1;
-                Assert.Equal(new[] { "Aglio\nbulbo dal sapore forte per insaporire", "Knoblauch", "Garlic" },
+                Assert.Equal(new[] { "Aglio\nbulbo dal sapore forte", "Knoblauch", "Garlic" },
                     Ui.Find<DictionaryDetail>(main, "dictionaryDetail1").Items.OfType<ItemTextBox>().Select(i => i.Text));
             }
         }
