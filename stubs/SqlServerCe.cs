@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-    public enum ResultSetOptions { None = 0, Updatable = 1, Scrollable = 2 }
+    public enum ResultSetOptions { Updatable = 1, Scrollable = 2 }
 
     public class SqlCeException : Exception
     {

@@ -42,6 +42,17 @@ namespace GourmetDictionary.Tests
         }
 
         [Fact]
+        public void Detail_WithNoWordChosen_StaysOnTheList()
+        {
+            using (frmMain main = Ui.Start(s => { }))
+            {
+                Ui.Find<TextBox>(main, "txtFilter").Text = "xyz";
+                Assert.Equal(0, Open(main, 0).Items.Count);
+                Assert.Equal(0, Ui.Find<TabControl>(main, "tabControl1").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void Swipe_StepsToTheNextAndPreviousEntryAndStopsAtTheEnds()
         {
             using (frmMain main = Ui.Start(s => { }))

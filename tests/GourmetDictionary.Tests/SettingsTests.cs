@@ -75,6 +75,7 @@ namespace GourmetDictionary.Tests
         [Theory]
         [InlineData("de-DE", "Wollen Sie GourmetDictionary wirklich beenden?", "Nein")]
         [InlineData("en-US", "Do you really want to exit GourmetDictionary?", "No")]
+        [InlineData("fr-FR", "Do you really want to exit GourmetDictionary?", "No")]
         public void ExitQuestion_IsInTheSystemLanguage(string culture, string question, string no)
         {
             CultureInfo before = Thread.CurrentThread.CurrentCulture;
