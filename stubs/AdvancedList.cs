@@ -243,12 +243,6 @@ namespace Resco.Controls.AdvancedList
             base.OnMouseDown(e);
         }
 
-        protected override void OnMouseWheel(MouseEventArgs e)
-        {
-            SetTop(topRowIndex - Math.Sign(e.Delta));
-            base.OnMouseWheel(e);
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
