@@ -67,7 +67,7 @@ namespace GourmetDictionary
                     {
                         ItemTextBox ItemText = it as ItemTextBox;
                         setHeight(ref ItemText, row, it.DataMember);
-                        ItemText.Height = ItemText.Height * frmMain.Settings.IFaktor; 
+                        ItemText.Height = ItemText.Height / frmMain.Settings.IFaktor;
                     }
                 }
             }

@@ -246,7 +246,8 @@ namespace GourmetDictionary
         private void DictionaryList_RowAdding(object sender, RowAddingEventArgs e)
         {
             // Rows are pulled one at a time as the list asks for them; cancelling ends loading
-            // once the reader is missing, closed or exhausted.
+            // once the reader is missing, closed or exhausted. The first row becomes active only
+            // while no row is, so a later pull keeps the row the user chose.
             if (m_Reader != null && !m_Reader.IsClosed && m_Reader.Read())
             {
                 e.Row = new Row(m_mapping);
@@ -258,7 +259,7 @@ namespace GourmetDictionary
                 e.Cancel = true;
             }
 
-            if (this.DataRows.Count > 0)
+            if (this.DataRows.Count > 0 && this.ActiveRowIndex < 0)
             {
                 this.ActiveRowIndex = 0;
             }

@@ -156,11 +156,11 @@ namespace GourmetDictionary
             // unchanged.
             set
             {
+                this._translateToGerman = value;
                 if (this._toTranslateLanguagesChanged != null)
                 {
                     this._toTranslateLanguagesChanged();
                 }
-                this._translateToGerman = value;
             }
         }
 
@@ -172,11 +172,11 @@ namespace GourmetDictionary
             }
             set
             {
+                this._translateToEnglish = value;
                 if (this._toTranslateLanguagesChanged != null)
                 {
                     this._toTranslateLanguagesChanged();
                 }
-                this._translateToEnglish = value;
             }
         }
 
@@ -188,11 +188,11 @@ namespace GourmetDictionary
             }
             set
             {
+                this._translateToFrench = value;
                 if (this._toTranslateLanguagesChanged != null)
                 {
                     this._toTranslateLanguagesChanged();
                 }
-                this._translateToFrench = value;
             }
         }
 
@@ -204,11 +204,11 @@ namespace GourmetDictionary
             }
             set
             {
+                this._translateToSpanish = value;
                 if (this._toTranslateLanguagesChanged != null)
                 {
                     this._toTranslateLanguagesChanged();
                 }
-                this._translateToSpanish = value;
             }
         }
 
@@ -220,11 +220,11 @@ namespace GourmetDictionary
             }
             set
             {
+                this._translateToItalian = value;
                 if (this._toTranslateLanguagesChanged != null)
                 {
                     this._toTranslateLanguagesChanged();
                 }
-                this._translateToItalian = value;
             }
         }
 

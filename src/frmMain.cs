@@ -272,7 +272,9 @@ namespace GourmetDictionary {
         }
 
         private void imageButton2_Click(object sender, EventArgs e) {
-            dictionaryList1.ActiveRowIndex = dictionaryList1.ActiveRowIndex + 1;
+            // Like a forward swipe, the step stops at the last row.
+            if (dictionaryList1.ActiveRowIndex < dictionaryList1.DataRows.Count - 1)
+                dictionaryList1.ActiveRowIndex = dictionaryList1.ActiveRowIndex + 1;
             if (tabControl1.SelectedTab == tPageDetail)
                 showDetails();
             

@@ -57,13 +57,17 @@ namespace GourmetDictionary.Tests
         {
             using (frmMain main = Ui.Start(s => { }))
             {
+                // A screen twice the handheld's width.
+                frmMain.Settings.IFaktor = 2;
                 DictionaryList list = Ui.List(main);
                 DictionaryDetail detail = Open(main, list.DataRows.Count - 1);
+                int height = detail.Items[1].Height;
                 Swipe(detail, 200, 40);
                 Assert.Equal(list.DataRows.Count - 1, list.ActiveRowIndex);
                 Assert.StartsWith("Zwiebel", detail.Items[1].Text);
                 Swipe(detail, 40, 200);
                 Assert.StartsWith("Zucker", detail.Items[1].Text);
+                Assert.Equal(height, detail.Items[1].Height);
 
                 Open(main, 0);
                 Swipe(detail, 40, 200);

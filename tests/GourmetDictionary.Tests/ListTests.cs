@@ -43,6 +43,11 @@ namespace GourmetDictionary.Tests
             {
                 Assert.Equal(German, Ui.Words(main));
                 Assert.Equal(0, Ui.List(main).ActiveRowIndex);
+
+                // The list asks for more rows while the user has chosen one.
+                Ui.List(main).ActiveRowIndex = 5;
+                Ui.List(main).LoadDataManually();
+                Assert.Equal(5, Ui.List(main).ActiveRowIndex);
             }
         }
 

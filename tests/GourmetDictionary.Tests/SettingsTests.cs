@@ -18,13 +18,16 @@ namespace GourmetDictionary.Tests
         {
             using (frmMain main = Ui.Start(s => s.TranslateToFrench = false))
             {
-                bool germanTicked = false, frenchTicked = true, italianStays = false;
+                bool germanTicked = false, frenchTicked = true, italianStays = false, spanishSeen = true;
+                Settings.toTransLateLanguagesChanged readSpanish = () => spanishSeen = frmMain.Settings.TranslateToSpanish;
                 Ui.OnModal(f =>
                 {
                     germanTicked = Ui.Find<ImageButton>(f, "iBtnGerman").Checked && Ui.Find<ImageButton>(f, "iBtnShowGerman").Checked;
                     frenchTicked = Ui.Find<ImageButton>(f, "iBtnShowFrench").Checked;
                     Ui.Click(Ui.Find<ImageButton>(f, "iBtnItalian"));
+                    frmMain.Settings.toTranslateLanguagesChanged += readSpanish;
                     Ui.Click(Ui.Find<ImageButton>(f, "iBtnShowSpain"));
+                    frmMain.Settings.toTranslateLanguagesChanged -= readSpanish;
                     Ui.Click(Ui.Find<ImageButton>(f, "iBtnShowItaly"));
                     italianStays = Ui.Find<ImageButton>(f, "iBtnShowItaly").Checked;
                     f.Close();
@@ -34,6 +37,7 @@ namespace GourmetDictionary.Tests
                 Assert.True(germanTicked);
                 Assert.False(frenchTicked);
                 Assert.True(italianStays);
+                Assert.False(spanishSeen);
                 Assert.Equal("Aglio", Ui.Words(main)[0]);
                 Assert.Equal("ABCFLMPRSVZ", ((LetterBar)Ui.List(main).ScrollBar.Extension).CustomLetters);
 
