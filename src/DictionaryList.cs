@@ -127,7 +127,7 @@ namespace GourmetDictionary
         }
 
         /// <summary>
-        /// Œ¾ŒêØ‚è’Ö
+        /// Loads every word of the lookup language.
         /// </summary>
         public void setData()
         {
@@ -187,7 +187,7 @@ namespace GourmetDictionary
         }
 
         /// <summary>
-        /// ŒŸõ•¶Žš—ñ‚ÅŒŸõ
+        /// Loads the words of the lookup language that match the LIKE pattern.
         /// </summary>
         public void setData(string filter)
         {

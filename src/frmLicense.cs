@@ -10,7 +10,7 @@ using Resco.Controls.DetailView;
 namespace GourmetDictionary
 {
 	/// <summary>
-	/// License‰æ–Ê
+	/// The licence dialog: the version line, and the code entry while unlicensed.
 	/// </summary>
     public class frmLicense : Form
     {
@@ -32,7 +32,7 @@ namespace GourmetDictionary
         }
 
 		/// <summary>
-		/// LicenseƒŒƒxƒ‹‚Ì’²®
+		/// Shows the licence state.
 		/// </summary>
         private void checkLicense()
         {
