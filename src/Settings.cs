@@ -38,7 +38,7 @@ namespace GourmetDictionary
         /// invoking.
         /// </summary>
         Settings.initialLanguageChangedHandler _initalLanguageChanged = null;
-        Settings.toTransLateLanguagesChanged _toTranslateLanguagesChanged = null;
+        Settings.toTranslateLanguagesChangedHandler _toTranslateLanguagesChanged = null;
 
         /// <summary>
         /// Explicit accessors keep the handlers in the private delegate fields, so the property
@@ -56,15 +56,15 @@ namespace GourmetDictionary
             }
         }
 
-        public event toTransLateLanguagesChanged toTranslateLanguagesChanged
+        public event toTranslateLanguagesChangedHandler toTranslateLanguagesChanged
         {
             add
             {
-                _toTranslateLanguagesChanged = (Settings.toTransLateLanguagesChanged)Delegate.Combine(_toTranslateLanguagesChanged, value);
+                _toTranslateLanguagesChanged = (Settings.toTranslateLanguagesChangedHandler)Delegate.Combine(_toTranslateLanguagesChanged, value);
             }
             remove
             {
-                _toTranslateLanguagesChanged = (Settings.toTransLateLanguagesChanged)Delegate.Remove(_toTranslateLanguagesChanged, value);
+                _toTranslateLanguagesChanged = (Settings.toTranslateLanguagesChangedHandler)Delegate.Remove(_toTranslateLanguagesChanged, value);
             }
         }
 
@@ -229,6 +229,6 @@ namespace GourmetDictionary
         }
 
         public delegate void initialLanguageChangedHandler();
-        public delegate void toTransLateLanguagesChanged();
+        public delegate void toTranslateLanguagesChangedHandler();
     }
 }

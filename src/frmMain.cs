@@ -78,7 +78,7 @@ namespace GourmetDictionary {
                 // Handlers are attached after Settings is assigned, so they hook up to either the
                 // loaded object or the new one.
                 Settings.initalLanguageChanged += new Settings.initialLanguageChangedHandler(Settings_initalLanguageChanged);
-                Settings.toTranslateLanguagesChanged += new Settings.toTransLateLanguagesChanged(Settings_toTranslateLanguagesChanged);
+                Settings.toTranslateLanguagesChanged += new Settings.toTranslateLanguagesChangedHandler(Settings_toTranslateLanguagesChanged);
                 dictionaryList1.filterChanged += new DictionaryList.filterChangedHandler(dictionaryList1_filterChanged);
                 dictionaryList1.Init();
                 dictionaryList1.setData();

@@ -19,7 +19,7 @@ namespace GourmetDictionary.Tests
             using (frmMain main = Ui.Start(s => s.TranslateToFrench = false))
             {
                 bool germanTicked = false, frenchTicked = true, italianStays = false, spanishSeen = true;
-                Settings.toTransLateLanguagesChanged readSpanish = () => spanishSeen = frmMain.Settings.TranslateToSpanish;
+                Settings.toTranslateLanguagesChangedHandler readSpanish = () => spanishSeen = frmMain.Settings.TranslateToSpanish;
                 Ui.OnModal(f =>
                 {
                     germanTicked = Ui.Find<ImageButton>(f, "iBtnGerman").Checked && Ui.Find<ImageButton>(f, "iBtnShowGerman").Checked;
