@@ -26,7 +26,7 @@ namespace GourmetDictionary
         public Dictionary<int, string> iconDictionaryListe1 { get; set; }
         [Polenter.Serialization.ExcludeFromSerialization]
         public Dictionary<int, string> iconDictionaryListe2 { get; set; }
-        int _initalLanguages; 
+        int _initalLanguage; 
         public int IFaktor;
 
         /// <summary>
@@ -132,13 +132,13 @@ namespace GourmetDictionary
         {
             get
             {
-                return _initalLanguages;
+                return _initalLanguage;
             }
 
             // Raises initalLanguageChanged on every assignment, even when the value is unchanged.
             set
             {
-                _initalLanguages = value;
+                _initalLanguage = value;
                 if (this._initalLanguageChanged != null)
                 {
                     this._initalLanguageChanged();
